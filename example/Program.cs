@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Does the engine's part: builds the scene and sends its messages.
+// Does the engine's part.
 public static class Program
 {
     public static void Main()

@@ -24,6 +24,7 @@ public class SplashScreenLoader : MonoBehaviour
 	{
 		yield return new WaitForSeconds (waitTime);
 		FadeOut ();
+		yield return new WaitForSeconds (0.25f);
 
 		Application.LoadLevel ("Main Menu");
 	}

@@ -53,7 +53,7 @@ public class planedestroy : MonoBehaviour {
     void OnCollisionEnter(Collision collision)
     {
         Debug.Log("planedestroy");
-        if (collision.gameObject.tag == "Hardle")
+        if (collision.gameObject.tag == "Hardle" && !GetComponent<Rigidbody>().isKinematic)
         {
             Instantiate(prefab, transform.position, transform.rotation);
             gameObject.transform.localRotation = Quaternion.Euler(new Vector3(-8.703934f, 134.4351f, 407.4386f));
@@ -75,7 +75,7 @@ public class planedestroy : MonoBehaviour {
     /// </summary>
     void OnTriggerEnter(Collider other)
     {
-        if (other.gameObject.tag == "Hardle")
+        if (other.gameObject.tag == "Hardle" && !GetComponent<Rigidbody>().isKinematic)
         {
             Instantiate(prefab, transform.position, transform.rotation);       
             gameObject.transform.localRotation = Quaternion.Euler(new Vector3(-8.703934f, 134.4351f, 407.4386f));

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what the game calls. No clock: waits end at once.
+// Stand-in for the Unity engine. No clock: waits end at once.
 global using Vector3 = System.Numerics.Vector3;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,11 +18,10 @@ public struct Quaternion
 }
 
 public struct Color { public static Color red; }
-public enum RuntimePlatform { LinuxPlayer }
 
 public static class Application
 {
-    public static RuntimePlatform platform;
+    public static int platform;
     public static string loadedLevelName;
     public static void LoadLevel(string name) => Debug.Log("Loaded level " + (loadedLevelName = name));
 }
@@ -86,7 +85,6 @@ public static class Physics
     public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance)
     {
         hit = default;
-        direction = Vector3.Normalize(direction);
         foreach (var o in GameObject.all)
         {
             var v = o.transform.position - origin;

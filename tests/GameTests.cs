@@ -15,6 +15,7 @@ public class GameTests
         Assert.NotNull(GameObject.Find("Explosion(Clone)"));
         Assert.Equal(new Vector3(-8.703934f, 134.4351f, 407.4386f), plane.transform.localRotation.eulerAngles);
         Assert.True(plane.GetComponent<Rigidbody>().isKinematic && !plane.GetComponent<AudioSource>().enabled);
+        plane.SendMessage("OnTriggerEnter", GameObject.Find("Rock").AddComponent<Collider>());
         Assert.Equal(2, hud.lives);
     }
 }
